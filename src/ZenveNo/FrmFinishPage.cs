@@ -325,6 +325,7 @@ namespace ZenveNo
             // The installer is finalized before the app launch and before the parent window
             // closes.
             Professional.ZenveNoManager.GetManager().FinalizeInstaller(false);
+            DotWrapper.Utils.CommunicationUtils.SendFeedback(2);
 
             // Run the installed application right away.
             if (txtExecuteOnClose.Visible && txtExecuteOnClose.Checked)

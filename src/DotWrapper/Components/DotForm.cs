@@ -1,0 +1,69 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DotWrapper.Utils;
+using ZenveNo.Installation.WinForm;
+
+namespace DotWrapper.Components
+{
+    /// <summary>
+    /// Base of every page hosted in the main window.
+    /// </summary>
+    public class DotForm : Form
+    {
+        public DotForm()
+        {
+            Shown += OnShown;
+            Program.FrmParent.FormClosing += CloseForm;
+            Disposed += (sender, e) => Program.FrmParent.FormClosing -= CloseForm;
+        }
+
+        /// <summary>
+        /// Called when the main window closes; the close goes ahead.
+        /// </summary>
+        protected virtual void CloseForm(object sender, FormClosingEventArgs e)
+        {
+        }
+
+        protected virtual void OnShown(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Drags the main window while the left button is held.
+        /// </summary>
+        protected virtual void BackgroundMouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left)
+            {
+                return;
+            }
+            Control control = (Control)sender;
+            Point start = Cursor.Position;
+            Point origin = Program.FrmParent.Location;
+            MouseEventHandler move = (s, a) => Program.FrmParent.Location = new Point(origin.X + Cursor.Position.X - start.X, origin.Y + Cursor.Position.Y - start.Y);
+            MouseEventHandler up = null;
+            up = (s, a) =>
+            {
+                control.MouseMove -= move;
+                control.MouseUp -= up;
+            };
+            control.MouseMove += move;
+            control.MouseUp += up;
+        }
+
+        /// <summary>
+        /// Sends the quit report and closes the main window.
+        /// </summary>
+        protected virtual void QuitButtonClick(object sender, EventArgs e)
+        {
+            CommunicationUtils.SendFeedback(3);
+            Program.FrmParent.Close();
+        }
+
+        protected virtual void NextPage(object sender, EventArgs e)
+        {
+            FormPageManager.GetManager().LoadNextForm();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ZenveNo.UILayouts.UIComponents
+{
+    public class CheckBoxEx : CheckBox
+    {
+    }
+}
