@@ -19,6 +19,16 @@ namespace DotWrapper.Components
         }
 
         /// <summary>
+        /// Pages keep their designed layout: the main window is a fixed 600x420, and Mono's
+        /// substitute default font would otherwise scale them past it.
+        /// </summary>
+        protected override bool ScaleChildren => false;
+
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+        }
+
+        /// <summary>
         /// Called when the main window closes; the close goes ahead.
         /// </summary>
         protected virtual void CloseForm(object sender, FormClosingEventArgs e)
