@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using System.Xml;
 using DotWrapper;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DotWrapper.Tests
 {
     /// <summary>
@@ -27,9 +29,10 @@ namespace DotWrapper.Tests
 
         /// <summary>
         /// Writes config.xml (the shipped one with these //Config values), runs Main with args,
-        /// plays the script, then closes the main window; any failure of the script is thrown.
+        /// plays the script, waits in Main's own message loop until the condition holds, then
+        /// closes the main window; any failure is thrown.
         /// </summary>
-        public static void Run(string[] args, Dictionary<string, string> config, Action script)
+        public static void Run(string[] args, Dictionary<string, string> config, Action script, Func<bool> until = null)
         {
             XmlDocument document = new XmlDocument();
             document.LoadXml(Shipped);
@@ -41,22 +44,37 @@ namespace DotWrapper.Tests
             Program.Langs.Clear();
             Exception failure = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 50 };
+            DateTime deadline = DateTime.MaxValue;
             timer.Tick += (sender, e) =>
             {
+                if (deadline == DateTime.MaxValue)
+                {
+                    deadline = DateTime.Now.AddSeconds(10);
+                    try
+                    {
+                        script();
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
+                }
+                if (failure == null && until != null && !until())
+                {
+                    failure = DateTime.Now > deadline ? new TimeoutException() : null;
+                    if (failure == null)
+                    {
+                        return;
+                    }
+                }
                 timer.Stop();
-                try
-                {
-                    script();
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
                 Answer(DialogResult.Yes);
                 Program.FrmParent.Close();
             };
             timer.Start();
             typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
+            answers.ForEach(answerer => answerer.Dispose());
+            answers.Clear();
             if (failure != null)
             {
                 throw new Exception("script failed", failure);
@@ -71,6 +89,14 @@ namespace DotWrapper.Tests
         public static T Field<T>(object page, string name)
         {
             return (T)page.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+        }
+
+        /// <summary>
+        /// Calls a control's protected On-method, as a click or a mouse event would.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
         }
 
         /// <summary>
@@ -96,6 +122,7 @@ namespace DotWrapper.Tests
         public static void Answer(DialogResult answer)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 50 };
+            answers.Add(timer);
             timer.Tick += (sender, e) =>
             {
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
@@ -103,12 +130,13 @@ namespace DotWrapper.Tests
                 {
                     timer.Stop();
                     Asked = Field<string>(box, "msgbox_text");
-                    box.Controls.OfType<Button>().First(b => b.DialogResult == answer).PerformClick();
+                    box.Controls.OfType<Button>().First(b => b.Text == answer.ToString()).PerformClick();
                 }
             };
             timer.Start();
         }
 
         public static string Asked;
+        private static readonly List<System.Windows.Forms.Timer> answers = new List<System.Windows.Forms.Timer>();
     }
 }
