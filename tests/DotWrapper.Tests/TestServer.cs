@@ -57,6 +57,7 @@ namespace DotWrapper.Tests
                     Files.TryGetValue(context.Request.Url.AbsolutePath, out body);
                 }
                 context.Response.StatusCode = body == null ? 404 : 200;
+                context.Response.ContentLength64 = body?.Length ?? 0;
                 context.Response.OutputStream.Write(body ?? new byte[0], 0, body?.Length ?? 0);
                 context.Response.Close();
             }

@@ -94,6 +94,7 @@ namespace ZenveNo.Professional
                 {
                     return;
                 }
+                percent = 100;
                 ProgressBarUpdater.Report(ProgressEventArgs.Installing, percent);
                 ProcessStartInfo setup = new ProcessStartInfo(setupPath, string.Join(" ", childArgs.Select(Quote))) { UseShellExecute = false };
                 using (Process process = Process.Start(setup))
