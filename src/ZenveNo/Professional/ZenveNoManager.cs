@@ -60,8 +60,7 @@ namespace ZenveNo.Professional
         /// </summary>
         public void Activate()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "DotWrapper-" + Guid.NewGuid().ToString("N"));
-            tempFolder = folder;
+            string folder = tempFolder = tempFolder ?? Path.Combine(Path.GetTempPath(), "DotWrapper-" + Guid.NewGuid().ToString("N"));
             cancelled = false;
             new Thread(() => Install(folder)) { IsBackground = true }.Start();
         }
