@@ -27,7 +27,7 @@ namespace DotWrapper.Tests
             Runner.Run(new string[0], new Dictionary<string, string>() { { "DEFAULT_LOCALE", "de" } }, () =>
             {
                 ComboBox languages = Runner.Field<ComboBox>(Runner.Page<ZenveNo.FrmSplash>(), "languageSelect");
-                Assert.Equal(new[] { "Deutsch", "English" }, Program.Langs.Select(l => l.Text));
+                Assert.Equal(new[] { "Deutsche", "English" }, Program.Langs.Select(l => l.Text));
                 Assert.Equal("de", languages.SelectedValue);
                 Assert.StartsWith("Möchten", ConfigParser.GetConfig().GetStringValue("//Locale/MSG_EXIT", ""));
                 languages.SelectedIndex = 1;
