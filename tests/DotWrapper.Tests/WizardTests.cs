@@ -56,16 +56,26 @@ namespace DotWrapper.Tests
         }
 
         [Fact]
-        public void QuitOnProgressPageAsksAndNoKeepsTheWindowOpen()
+        public void QuitOnProgressPageAsksAndOnlyYesSendsTheQuitReport()
         {
-            Runner.Run(new string[0], Offline, () =>
+            using (TestServer server = new TestServer())
             {
-                ZenveNo.FrmProgressPage progress = Runner.Page<ZenveNo.FrmProgressPage>() ?? NewProgressPage();
-                Runner.Answer(DialogResult.No);
-                Runner.Raise(Runner.Field<PictureBoxEx>(progress, "btnQuit"), "OnClick", EventArgs.Empty);
-                Assert.Equal(ConfigParser.GetConfig().GetStringValue("//Locale/PROGRESS_QUIT", ""), Runner.Asked);
-                Assert.True(Program.FrmParent.Visible);
-            });
+                Dictionary<string, string> config = new Dictionary<string, string>(Offline) { { "URL_ANALYTICS", server.Url + "analytics" } };
+                config["URL_QUIT"] = server.Url + "quit";
+                Runner.Run(new string[0], config, () =>
+                {
+                    ZenveNo.FrmProgressPage progress = Runner.Page<ZenveNo.FrmProgressPage>() ?? NewProgressPage();
+                    Runner.Answer(DialogResult.No);
+                    Runner.Raise(Runner.Field<PictureBoxEx>(progress, "btnQuit"), "OnClick", EventArgs.Empty);
+                    Assert.Equal(ConfigParser.GetConfig().GetStringValue("//Locale/PROGRESS_QUIT", ""), Runner.Asked);
+                    Assert.True(Program.FrmParent.Visible);
+                    Assert.DoesNotContain(server.Requests, r => r.Contains("communication_type=quit"));
+                    Runner.Answer(DialogResult.Yes);
+                    Runner.Raise(Runner.Field<PictureBoxEx>(progress, "btnQuit"), "OnClick", EventArgs.Empty);
+                    Assert.False(Program.FrmParent.Visible);
+                });
+                Assert.Single(server.Requests, r => r.Contains("communication_type=quit"));
+            }
         }
 
         private static ZenveNo.FrmProgressPage NewProgressPage()

@@ -63,12 +63,16 @@ namespace DotWrapper.Components
         }
 
         /// <summary>
-        /// Sends the quit report and closes the main window.
+        /// Closes the main window, and sends the quit report once it has gone: a page's
+        /// CloseForm may keep it open.
         /// </summary>
         protected virtual void QuitButtonClick(object sender, EventArgs e)
         {
-            CommunicationUtils.SendFeedback(3);
             Program.FrmParent.Close();
+            if (Program.FrmParent.IsDisposed)
+            {
+                CommunicationUtils.SendFeedback(3);
+            }
         }
 
         protected virtual void NextPage(object sender, EventArgs e)
