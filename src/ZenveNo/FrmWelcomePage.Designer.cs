@@ -38,8 +38,11 @@ namespace ZenveNo
         private void RichTextBoxContentsResized(object sender, System.EventArgs e)
         {
             var textbox = sender as System.Windows.Forms.RichTextBox;
-            var size = System.Drawing.Graphics.FromHwnd(textbox.Handle).MeasureString(textbox.Text, textbox.Font);
-            textbox.Size = size.ToSize();
+            using (var graphics = System.Drawing.Graphics.FromHwnd(textbox.Handle))
+            {
+                var size = graphics.MeasureString(textbox.Text, textbox.Font);
+                textbox.Size = size.ToSize();
+            }
         }
 
         protected override void BackgroundMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
