@@ -33,9 +33,6 @@ namespace DotWrapper
         [STAThread]
         static void Main(string[] args)
         {
-            
-            string[] childArgs = args;
-
             // Handlers are attached first so failures during the setup below still reach the
             // manager.
             Application.ThreadException += new ThreadExceptionEventHandler(ZenveNo.Professional.ZenveNoManager.GetManager().ThreadExceptionEventHandler);
@@ -62,7 +59,7 @@ namespace DotWrapper
             assembly = Assembly.GetExecutingAssembly();
             formBinder = FormPageBinder.GetFormPageBinder();
             
-            ZenveNo.Professional.ZenveNoManager.GetManager().InitInstaller(childArgs, assembly);
+            ZenveNo.Professional.ZenveNoManager.GetManager().InitInstaller(args, assembly);
 
             FrmParent = new FrmParent();
             FormPageManager.GetManager().Bind(FrmParent, formBinder);

@@ -261,7 +261,7 @@ namespace ZenveNo
             imgBackground.Controls.Add(btnQuit);
             var checkedColor = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorChecked");
             var uncheckedColor = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorUnchecked");
-            // The page indicator shows four steps with this page as step three, coloured from the
+            // The page indicator shows four steps with this page as step four, coloured from the
             // form design config.
             simplePageIndicator.SetCount(4, 3, checkedColor, uncheckedColor);
             // With no configured target path there is nothing to launch, so the launch-on-exit
@@ -275,15 +275,15 @@ namespace ZenveNo
         private void RunAppPostInstall()
         {
             // Launch the installed application, if it can be found.
-            string ProgFiles = KnownFolders.GetPath(KnownFolder.ProgramFiles).ToString();
-            string ProgFilesW6 = Environment.ExpandEnvironmentVariables("%ProgramFiles(x86)%");
+            string ProgFiles = KnownFolders.GetPath(KnownFolder.ProgramFiles);
+            string ProgFilesX86 = Environment.ExpandEnvironmentVariables("%ProgramFiles(x86)%");
 
             // The configured relative path is tried under Program Files first, then under the
             // 32-bit Program Files folder; if neither file exists nothing is started.
             string TargetPath = Path.Combine(ProgFiles, ConfigParser.GetConfig().GetStringValue("//Config/TARGET_PATH", ""));
             if (!File.Exists(TargetPath))
             {
-                TargetPath = Path.Combine(ProgFilesW6, ConfigParser.GetConfig().GetStringValue("//Config/TARGET_PATH", ""));
+                TargetPath = Path.Combine(ProgFilesX86, ConfigParser.GetConfig().GetStringValue("//Config/TARGET_PATH", ""));
                 if (!File.Exists(TargetPath))
                     return;
             }

@@ -73,10 +73,10 @@ namespace ZenveNo
         /// </summary>
         public static void HandleProgressUpdate(Installation.Events.ProgressEventArgs progressEventArgs)
         {
-            // Only state 4 advances the wizard; every other state is ignored here. The handler is
+            // Only Complete advances the wizard; every other state is ignored here. The handler is
             // static, so it needs no page instance and moves whichever page the manager has
             // current.
-            if (progressEventArgs.state == 4)
+            if (progressEventArgs.state == Installation.Events.ProgressEventArgs.Complete)
             {
                 FormPageManager.GetManager().LoadNextForm();
             }
